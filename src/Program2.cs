@@ -45,17 +45,17 @@ namespace ReadWriteJson
       //将文件读为文本字符串
       string jsonString = File.ReadAllText(TEST_JSON_PATH + "test.json");
       // Parse throws if the file text is not a single JSON object.
-      JObject ojObject = JObject.Parse(jsonString);
+      JObject jObject = JObject.Parse(jsonString);
 
-      string s =  ojObject["CPU"].ToString();
+      string s =  jObject["CPU"].ToString();
       // A missing "Cores" gives a null token, which Convert.ToInt32 turns into 0 rather than
       // failing.
-      int i = Convert.ToInt32( ojObject["Cores"]);
+      int i = Convert.ToInt32( jObject["Cores"]);
 
 
       // The "as" cast gives null when "Drives" is missing or not an array, and the next line then
       // throws.
-      JArray array = ojObject["Drives"] as JArray;
+      JArray array = jObject["Drives"] as JArray;
       s = array[0].ToString();
       // An empty array prints nothing, but array[0] above has already thrown for it.
       for (int x = 0; x <= array.Count - 1; x++)
@@ -65,8 +65,8 @@ namespace ReadWriteJson
       }
 
       // Throws when "Manufacturer" is missing, because indexing a null token fails.
-      string st = ojObject["Manufacturer"]["Street"].ToString();
-      int iZip = Convert.ToInt32(ojObject["Manufacturer"]["ZipCode"]);
+      string st = jObject["Manufacturer"]["Street"].ToString();
+      int iZip = Convert.ToInt32(jObject["Manufacturer"]["ZipCode"]);
 
     }
     #endregion Method
