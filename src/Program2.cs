@@ -60,8 +60,7 @@ namespace ReadWriteJson
       // An empty array prints nothing, but array[0] above has already thrown for it.
       for (int x = 0; x <= array.Count - 1; x++)
       {
-        string temp = array[x].ToString();
-        Console.WriteLine(temp);
+        Console.WriteLine(array[x].ToString());
       }
 
       // Throws when "Manufacturer" is missing, because indexing a null token fails.
