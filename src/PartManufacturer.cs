@@ -1,7 +1,6 @@
 using System;
 using ASNA.VisualRPG.Runtime;
 using Common = ASNA.VisualRPG.Runtime.Common;
-using DotNetNativeP = System.IntPtr;
 namespace ReadWriteJson
 {
   /// <summary>

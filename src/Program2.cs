@@ -6,7 +6,6 @@ using System.Text;
 
 using ASNA.VisualRPG.Runtime;
 using Common = ASNA.VisualRPG.Runtime.Common;
-using DotNetNativeP = System.IntPtr;
 namespace ReadWriteJson
 {
   public class Program
