@@ -88,19 +88,10 @@ namespace ReadWriteJson
     /// </summary>
     public DriveDefinition()
     {
-      Constructor_();
       // Drives is left null, so serializing without setting it writes "Drives": null.
       Manufacturer = new PartManufacturer();
     }
 
     #endregion Construction
-
-    #region Methods
-
-    private void Constructor_()
-    {
-    }
-
-   #endregion Methods
   }
 }

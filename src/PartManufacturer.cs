@@ -106,17 +106,8 @@ namespace ReadWriteJson
     /// </summary>
     public PartManufacturer()
     {
-      Constructor_();
     }
 
     #endregion Construction
-
-    #region Methods
-
-    private void Constructor_()
-    {
-    }
-
-   #endregion Methods
   }
 }
