@@ -76,7 +76,7 @@ namespace ReadWriteJson
       string jsonString = File.ReadAllText(TEST_JSON_PATH + "test.json");
       // Returns null for a JSON literal null; properties missing from the file keep their
       // constructor values.
-      var  driveDefinition= JsonConvert.DeserializeObject(jsonString,typeof(DriveDefinition)) as DriveDefinition;
+      var  driveDefinition= JsonConvert.DeserializeObject<DriveDefinition>(jsonString);
     }
     #endregion Method
     #region Method WriteWithWriter
